@@ -1,0 +1,90 @@
+using System.Reflection;
+using UnityEngine;
+
+#pragma warning disable 219
+#pragma warning disable 109
+#pragma warning disable 114
+#pragma warning disable 465
+#pragma warning disable 108
+[AddComponentMenu("NGUI/Interaction/Saved Option")]
+[Obfuscation(Exclude = true)]
+public class UISavedOption : MonoBehaviour
+{
+	public string keyName;
+
+	private string key
+	{
+		get
+		{
+			// Empty keyName falls back to the object name, so two unnamed objects sharing a name
+			// share one saved value.
+			return string.IsNullOrEmpty(keyName) ? ("NGUI State: " + base.name) : keyName;
+		}
+	}
+
+	private void OnEnable()
+	{
+		string text = PlayerPrefs.GetString(key);
+		if (!string.IsNullOrEmpty(text))
+		{
+			UICheckbox component = GetComponent<UICheckbox>();
+			if (component != null)
+			{
+				// Stored value is "true" or "false"; anything else unchecks.
+				component.isChecked = (text == "true");
+			}
+			else
+			{
+				UICheckbox[] componentsInChildren = GetComponentsInChildren<UICheckbox>();
+				int i = 0;
+				UICheckbox[] array = componentsInChildren;
+				for (int length = array.Length; i < length; i++)
+				{
+					UICheckbox uICheckbox = array[i];
+					// Removing before adding keeps one Save subscription per child even when
+					// OnEnable runs again; without it every enable would add another handler.
+					UIEventListener.Get(uICheckbox.gameObject).onClick -= Save;
+					// In group mode the stored value is the picked child's name, so children need
+					// distinct names.
+					uICheckbox.isChecked = (uICheckbox.name == text);
+					if (Utils.debug)
+					{
+						Debug.Log(text);
+					}
+					UIEventListener.Get(uICheckbox.gameObject).onClick += Save;
+				}
+			}
+		}
+	}
+
+	private void OnDisable()
+	{
+		Save(null);
+	}
+
+	private void Save(GameObject go)
+	{
+		UICheckbox component = GetComponent<UICheckbox>();
+		if (component != null)
+		{
+			PlayerPrefs.SetString(key, component.isChecked ? "true" : "false");
+		}
+		else
+		{
+			UICheckbox[] componentsInChildren = GetComponentsInChildren<UICheckbox>();
+			int i = 0;
+			UICheckbox[] array = componentsInChildren;
+			for (int length = array.Length; i < length; i++)
+			{
+				UICheckbox uICheckbox = array[i];
+				if (uICheckbox.isChecked)
+				{
+					PlayerPrefs.SetString(key, uICheckbox.name);
+					// Only the first checked child is stored; if none is checked, the old value
+					// stays.
+					break;
+				}
+			}
+		}
+	}
+}
