@@ -1,11 +1,6 @@
 using System.Reflection;
 using UnityEngine;
 
-#pragma warning disable 219
-#pragma warning disable 109
-#pragma warning disable 114
-#pragma warning disable 465
-#pragma warning disable 108
 [AddComponentMenu("NGUI/Interaction/Saved Option")]
 [Obfuscation(Exclude = true)]
 public class UISavedOption : MonoBehaviour
