@@ -30,23 +30,22 @@ public class UISavedOption : MonoBehaviour
 			}
 			else
 			{
-				UICheckbox[] componentsInChildren = GetComponentsInChildren<UICheckbox>();
+				UICheckbox[] checkboxes = GetComponentsInChildren<UICheckbox>();
 				int i = 0;
-				UICheckbox[] array = componentsInChildren;
-				for (int length = array.Length; i < length; i++)
+				for (int length = checkboxes.Length; i < length; i++)
 				{
-					UICheckbox uICheckbox = array[i];
+					UICheckbox checkbox = checkboxes[i];
 					// Removing before adding keeps one Save subscription per child even when
 					// OnEnable runs again; without it every enable would add another handler.
-					UIEventListener.Get(uICheckbox.gameObject).onClick -= Save;
+					UIEventListener.Get(checkbox.gameObject).onClick -= Save;
 					// In group mode the stored value is the picked child's name, so children need
 					// distinct names.
-					uICheckbox.isChecked = (uICheckbox.name == text);
+					checkbox.isChecked = (checkbox.name == text);
 					if (Utils.debug)
 					{
 						Debug.Log(text);
 					}
-					UIEventListener.Get(uICheckbox.gameObject).onClick += Save;
+					UIEventListener.Get(checkbox.gameObject).onClick += Save;
 				}
 			}
 		}
@@ -66,15 +65,14 @@ public class UISavedOption : MonoBehaviour
 		}
 		else
 		{
-			UICheckbox[] componentsInChildren = GetComponentsInChildren<UICheckbox>();
+			UICheckbox[] checkboxes = GetComponentsInChildren<UICheckbox>();
 			int i = 0;
-			UICheckbox[] array = componentsInChildren;
-			for (int length = array.Length; i < length; i++)
+			for (int length = checkboxes.Length; i < length; i++)
 			{
-				UICheckbox uICheckbox = array[i];
-				if (uICheckbox.isChecked)
+				UICheckbox checkbox = checkboxes[i];
+				if (checkbox.isChecked)
 				{
-					PlayerPrefs.SetString(key, uICheckbox.name);
+					PlayerPrefs.SetString(key, checkbox.name);
 					// Only the first checked child is stored; if none is checked, the old value
 					// stays.
 					break;
